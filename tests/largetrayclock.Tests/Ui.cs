@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -65,6 +66,15 @@ namespace largetrayclock.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Runs a tool, such as xdotool for real input, to its end.</summary>
+        public static void Run(string fileName, string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo(fileName, arguments) { UseShellExecute = false }))
+            {
+                process.WaitForExit();
+            }
         }
 
         public static void Click(object form, string buttonName) => Get<Button>(form, buttonName).PerformClick();
