@@ -934,6 +934,7 @@ namespace  largetrayclock
                     #region Settings
                     if (e.ClickedItem == this.settingsMenu)
                     {
+                        this.contextMenuStrip1.Close();
                         using (var f = new FormSettings(this))
                         {
                             isFormSettings = true;
@@ -945,6 +946,7 @@ namespace  largetrayclock
                     #region About
                     else if (e.ClickedItem == this.aboutMenu)
                     {
+                        this.contextMenuStrip1.Close();
                         using (var f = new FormAbout(AboutEnum.About))
                         {
                             this.notifyIcon.ContextMenuStrip = null;
@@ -1262,6 +1264,7 @@ namespace  largetrayclock
         private void InitializeComponent()
         {
             this.components           = new System.ComponentModel.Container();
+            this.components.Add(this.notifyIcon);
             this.tableLayoutPanel1    = new TableLayoutPanel();
             this.label1               = new Label();
             this.contextMenuStrip1    = new ContextMenuStrip(this.components);

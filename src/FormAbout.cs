@@ -65,6 +65,7 @@ namespace largetrayclock
             this.labelAbout.Name          = "labelAbout";
             this.labelAbout.TextAlign     = ContentAlignment.MiddleCenter;
             this.buttonOk.Anchor          = AnchorStyles.None;
+            this.buttonOk.AutoSize        = true;
             this.buttonOk.DialogResult    = DialogResult.OK;
             this.buttonOk.Name            = "buttonOk";
             this.buttonOk.Text            = "OK";

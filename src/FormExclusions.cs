@@ -98,6 +98,7 @@ namespace largetrayclock
             this.textBoxExclusions.ScrollBars  = ScrollBars.Vertical;
             this.textBoxExclusions.Name        = "textBoxExclusions";
             this.buttonOk.Anchor               = AnchorStyles.None;
+            this.buttonOk.AutoSize             = true;
             this.buttonOk.DialogResult         = DialogResult.OK;
             this.buttonOk.Name                 = "buttonOk";
             this.buttonOk.Text                 = "OK";

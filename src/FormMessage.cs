@@ -87,12 +87,15 @@ namespace largetrayclock
             this.flowLayoutPanelButtons.Controls.AddRange(new Control[] { this.buttonNo, this.buttonYes, this.buttonOk });
             this.flowLayoutPanelButtons.FlowDirection = FlowDirection.RightToLeft;
             this.flowLayoutPanelButtons.Name          = "flowLayoutPanelButtons";
+            this.buttonOk.AutoSize                    = true;
             this.buttonOk.DialogResult                = DialogResult.OK;
             this.buttonOk.Name                        = "buttonOk";
             this.buttonOk.Text                        = "OK";
+            this.buttonYes.AutoSize                   = true;
             this.buttonYes.DialogResult               = DialogResult.Yes;
             this.buttonYes.Name                       = "buttonYes";
             this.buttonYes.Text                       = "Yes";
+            this.buttonNo.AutoSize                    = true;
             this.buttonNo.DialogResult                = DialogResult.No;
             this.buttonNo.Name                        = "buttonNo";
             this.buttonNo.Text                        = "No";

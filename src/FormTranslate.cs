@@ -102,9 +102,11 @@ namespace largetrayclock
             this.flowLayoutPanelButtons.Controls.AddRange(new Control[] { this.buttonCancel, this.buttonOk });
             this.flowLayoutPanelButtons.FlowDirection = FlowDirection.RightToLeft;
             this.flowLayoutPanelButtons.Name          = "flowLayoutPanelButtons";
+            this.buttonOk.AutoSize                    = true;
             this.buttonOk.Name                        = "buttonOk";
             this.buttonOk.Text                        = "OK";
             this.buttonOk.Click                      += this.buttonOk_Click;
+            this.buttonCancel.AutoSize                = true;
             this.buttonCancel.DialogResult            = DialogResult.Cancel;
             this.buttonCancel.Name                    = "buttonCancel";
             this.buttonCancel.Text                    = "Cancel";

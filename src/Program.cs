@@ -18,6 +18,10 @@ namespace largetrayclock
             {
                 ShowInTaskbar = false
             };
+            // Nor does Mono end the main loop when Form1 closes inside a modal window, as a
+            // restart from the settings window does: so the program ends once Form1 is gone
+            // and the loop is idle again.
+            form1.Disposed += (sender, e) => Application.Idle += (idleSender, idleE) => Environment.Exit(0);
             Application.Run(form1);
         }
         #endregion

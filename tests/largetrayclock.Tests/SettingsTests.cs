@@ -244,9 +244,11 @@ namespace largetrayclock.Tests
             });
             Ui.Call(form1, "contextMenuStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs(Ui.Get<ToolStripMenuItem>(form1, "aboutMenu")));
             Assert.Contains(Application.ProductVersion, about);
+            var trayIconGone = false;
+            Ui.Get<NotifyIcon>(form1, "notifyIcon").Disposed += (sender, e) => trayIconGone = true;
             Ui.Call(form1, "contextMenuStrip1_ItemClicked", null, new ToolStripItemClickedEventArgs(Ui.Get<ToolStripMenuItem>(form1, "exitMenu")));
             Assert.True(form1.IsDisposed);
-            Assert.Null(Ui.Get<NotifyIcon>(form1, "notifyIcon").Icon);
+            Assert.True(trayIconGone);
         }
     }
 }
