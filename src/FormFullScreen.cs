@@ -33,6 +33,8 @@ namespace largetrayclock
                 var fontName = Form1.allFontNameList.Contains(savedSettings.selectedFontName)
                     ? savedSettings.selectedFontName
                     : SystemFonts.MenuFont.Name;
+                // The size too, as a window manager may not maximize it (or none runs).
+                this.Size           = Screen.PrimaryScreen.Bounds.Size;
                 this.labelTime.Font = new Font(fontName, Screen.PrimaryScreen.Bounds.Height / 5, FontStyle.Bold, GraphicsUnit.Pixel);
                 this.labelDate.Font = new Font(fontName, Screen.PrimaryScreen.Bounds.Height / 15, FontStyle.Bold, GraphicsUnit.Pixel);
                 this.Timer_Tick(sender, e);
