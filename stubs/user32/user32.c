@@ -7,7 +7,8 @@
  * (the running tray, such as trayer); the taskbar is the full-width row of the screen that
  * holds it. The foreground window is the X input focus; its text is the window's name.
  * The idle time comes from the XScreenSaver extension, on the clock of Environment.TickCount
- * (CLOCK_MONOTONIC milliseconds under Mono).
+ * (CLOCK_MONOTONIC_COARSE milliseconds under Mono: the finer CLOCK_MONOTONIC runs a few
+ * milliseconds ahead of it, which would make a fresh input look ages old).
  */
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
@@ -217,7 +218,7 @@ int GetLastInputInfo(LASTINPUTINFO *info)
     if (!d || !XScreenSaverQueryExtension(d, &event_base, &error_base) || !(saver = XScreenSaverAllocInfo()))
         return 0;
     XScreenSaverQueryInfo(d, DefaultRootWindow(d), saver);
-    clock_gettime(CLOCK_MONOTONIC, &now);
+    clock_gettime(CLOCK_MONOTONIC_COARSE, &now);
     info->dwTime = (uint32_t)((uint64_t)now.tv_sec * 1000 + now.tv_nsec / 1000000 - saver->idle);
     XFree(saver);
     return 1;

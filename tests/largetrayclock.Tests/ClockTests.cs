@@ -29,6 +29,8 @@ namespace largetrayclock.Tests
                 Assert.Equal(new Rectangle(screen.Right - 160, screen.Bottom - 40, 160, 40), SysTrayClass.TrayNotifyWndRectangle);
                 Assert.Equal(new Rectangle(0, screen.Bottom - 40, screen.Width, 40), SysTrayClass.ShellTrayWndRectangle);
                 Assert.True(form1.Visible);
+                Assert.True(form1.TopMost);
+                Assert.NotEqual((int)Form1.TimeTypeEnum.Init, settings.timeTypeEnumInt);
                 Assert.Equal(SysTrayClass.TrayNotifyWndRectangle, form1.Bounds);
                 Assert.Contains(Ui.Get<Label>(form1, "label1").Text, new[] { DateTime.Now.ToShortTimeString(), DateTime.Now.ToLongTimeString() });
 
@@ -51,12 +53,15 @@ namespace largetrayclock.Tests
                 Cursor.Position = Inside(SysTrayClass.TrayNotifyWndRectangle);
                 Tick(form1);
                 Assert.False(form1.Visible);
+                Assert.Equal(0, form1.Opacity);
                 Cursor.Position = away;
                 Tick(form1);
                 Assert.False(form1.Visible);
                 Thread.Sleep(1100);
                 Tick(form1);
                 Assert.True(form1.Visible);
+                Tick(form1);
+                Assert.Equal(0.2, form1.Opacity, 2);
 
                 // With the taskbar as the target, its whole row hides the clock.
                 settings.hideTypeEnumInt = (int)Form1.HideTypeEnum.Taskbar;

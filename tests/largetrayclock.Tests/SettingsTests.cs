@@ -250,5 +250,18 @@ namespace largetrayclock.Tests
             Assert.True(form1.IsDisposed);
             Assert.True(trayIconGone);
         }
+
+        [Fact]
+        public void ErrorsAreShownInAMessageWindow()
+        {
+            string text = null;
+            Ui.WhenShown<FormMessage>(form =>
+            {
+                text = Ui.Get<Label>(form, "labelText").Text;
+                Ui.Click(form, "buttonOk");
+            });
+            FormMessage.ExceptionTextOut(new InvalidOperationException("The clock stopped"));
+            Assert.Equal("The clock stopped", text);
+        }
     }
 }
