@@ -72,13 +72,18 @@ namespace largetrayclock
         {
             try
             {
-                this.timer.Stop();
                 this.Close();
             }
             catch (Exception exception)
             {
                 FormMessage.ExceptionTextOut(exception);
             }
+        }
+        #endregion
+        #region FormFullScreen_FormClosed()
+        private void FormFullScreen_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.timer.Dispose();
         }
         #endregion
         #region InitializeComponent()
@@ -117,6 +122,7 @@ namespace largetrayclock
             this.Name            = "FormFullScreen";
             this.ShowInTaskbar   = false;
             this.Click          += this.FormFullScreen_Close;
+            this.FormClosed     += this.FormFullScreen_FormClosed;
             this.KeyDown        += this.FormFullScreen_Close;
             this.Load           += this.FormFullScreen_Load;
             #endregion

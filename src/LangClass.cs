@@ -16,7 +16,7 @@ namespace largetrayclock
         #region Variables
         public static List<string> ignoredItems = new List<string>();
         internal static Dictionary<string, string> customDict = new Dictionary<string, string>();
-        internal static string customFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), Application.ProductName, "customLanguage.txt");
+        internal static readonly string customFilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), Application.ProductName, "customLanguage.txt");
         #endregion
         #region langDict: English and Hungarian texts
         internal static readonly Dictionary<string, string[]> langDict = new Dictionary<string, string[]>
