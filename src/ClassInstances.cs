@@ -14,18 +14,21 @@ namespace largetrayclock
         /// </summary>
         public static string getConcurrentApps()
         {
-            var result   = "";
-            var exePath  = typeof(ClassInstances).Assembly.Location;
-            var exeName  = Path.GetFileName(exePath);
-            var current  = Process.GetCurrentProcess();
+            var result  = "";
+            var exeName = Path.GetFileName(typeof(ClassInstances).Assembly.Location);
+            var name    = Path.GetFileNameWithoutExtension(exeName);
+            var current = Process.GetCurrentProcess();
             foreach (var process in Process.GetProcesses())
             {
                 try
                 {
+                    if (process.Id == current.Id)
+                    {
+                        continue;
+                    }
                     var commandLineFile = "/proc/" + process.Id + "/cmdline";
-                    var arguments = File.Exists(commandLineFile) ? File.ReadAllText(commandLineFile).Split('\0') : new string[0];
-                    if (process.Id != current.Id
-                        && (process.ProcessName == Path.GetFileNameWithoutExtension(exeName) || arguments.Any(argument => argument == exeName || argument.EndsWith("/" + exeName))))
+                    if (process.ProcessName == name
+                        || (File.Exists(commandLineFile) && File.ReadAllText(commandLineFile).Split('\0').Any(argument => argument == exeName || argument.EndsWith("/" + exeName))))
                     {
                         result += exeName + " [" + process.Id + "]" + Environment.NewLine;
                     }
