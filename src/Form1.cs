@@ -226,6 +226,7 @@ namespace  largetrayclock
                             break;
                         }
                     }
+                    font.Dispose();
 
                     if (fixedWidthFont)
                     {
@@ -799,9 +800,11 @@ namespace  largetrayclock
                 Font font=null;
                 for (int i = wantedHeight; i > 10; i--)
                 {
+                    font?.Dispose();
                     font = new Font(fontName, i, FontStyle.Bold, GraphicsUnit.Pixel);
                     if (TextRenderer.MeasureText(this.label1.Text, font).Height <= wantedHeight) break;
                 }
+                var oldFont = this.label1.Font;
                 if (savedSettings.fontSizeOffset == 0)
                 {
                     this.label1.Font = font;
@@ -815,7 +818,13 @@ namespace  largetrayclock
                     else
                     {
                         this.label1.Font = new Font(font.Name, font.Size+savedSettings.fontSizeOffset, FontStyle.Bold, GraphicsUnit.Pixel);
+                        font.Dispose();
                     }
+                }
+                // Before the first call the label shows the form's font, which is not ours to dispose.
+                if (oldFont != this.Font)
+                {
+                    oldFont.Dispose();
                 }
             }
             #endregion
@@ -879,12 +888,14 @@ namespace  largetrayclock
                 if (e.ClickedItem.Tag == null)
                 {
                     LangClass.saveCustomFile();
-                    var fLang = new FormTranslate();
-                    this.notifyIcon.ContextMenuStrip = null;
-                    fLang.ShowDialog(this);
-                    if (fLang.DialogResult == DialogResult.OK)
+                    using (var fLang = new FormTranslate())
                     {
-                        LangClass.currentLanguageOut(this);
+                        this.notifyIcon.ContextMenuStrip = null;
+                        fLang.ShowDialog(this);
+                        if (fLang.DialogResult == DialogResult.OK)
+                        {
+                            LangClass.currentLanguageOut(this);
+                        }
                     }
                     return;
                 }
@@ -1088,11 +1099,20 @@ namespace  largetrayclock
             try
             {
                 #region
+                // The previous opening's panels, labels and fonts are disposed before new ones are built.
+                foreach (var host in this.contextMenuStripLeft.Items.OfType<ToolStripControlHost>().ToArray())
+                {
+                    var hostFont = host.Control.Controls[0].Font;
+                    host.Control.Dispose();
+                    host.Dispose();
+                    hostFont.Dispose();
+                }
                 this.contextMenuStripLeft.Items.Clear();
                 var backColor = this.BackColor;
                 var foreColor = this.label1.ForeColor;
                 this.contextMenuStripLeft.BackColor=backColor;
                 this.contextMenuStripLeft.ForeColor=foreColor;
+                this.contextMenuStripLeft.Click -= this.LabelLeft_Click;
                 this.contextMenuStripLeft.Click += this.LabelLeft_Click;
                 var fontName = allFontNameList.Contains(savedSettings.selectedFontName)
                     ? savedSettings.selectedFontName

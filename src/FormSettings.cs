@@ -312,8 +312,10 @@ namespace largetrayclock
                 // stops before any question is asked.
                 if (linkLabel == this.linkLabelImport && !HasPreviousUserConfig())
                 {
-                    FormMessage fm = new FormMessage(LangClass.getTextFromDict("NoPrevious"), Environment.NewLine + LangClass.getTextFromDict("CurrentVersion") + ": " + Application.ProductVersion, false, this);
-                    fm.ShowDialog(this);
+                    using (FormMessage fm = new FormMessage(LangClass.getTextFromDict("NoPrevious"), Environment.NewLine + LangClass.getTextFromDict("CurrentVersion") + ": " + Application.ProductVersion, false, this))
+                    {
+                        fm.ShowDialog(this);
+                    }
                     return;
                 }
                 // The question lists both consequences: the chosen action, then the restart.
@@ -368,11 +370,13 @@ namespace largetrayclock
         private bool areYouSure(string question, Form ownerForm = null)
         {
             bool result = false;
-            FormMessage fm = new FormMessage(LangClass.getTextFromDict("Areyousure"), question, true, ownerForm);
-            fm.ShowDialog(ownerForm);
-            if (fm.DialogResult == DialogResult.Yes)
+            using (FormMessage fm = new FormMessage(LangClass.getTextFromDict("Areyousure"), question, true, ownerForm))
             {
-                result = true;
+                fm.ShowDialog(ownerForm);
+                if (fm.DialogResult == DialogResult.Yes)
+                {
+                    result = true;
+                }
             }
             return result;
         }
@@ -1190,6 +1194,10 @@ namespace largetrayclock
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                timeTypeTimer.Dispose();
             }
             base.Dispose(disposing);
         }
