@@ -469,7 +469,7 @@ namespace  largetrayclock
                 SysTrayClass.refreshTrayRectangles();
                 #endregion
                 #region Hide Conditions
-                var targetRectangle = savedSettings.hideTypeEnumInt == 1 ? SysTrayClass.TrayNotifyWndRectangle : SysTrayClass.ShellTrayWndRectangle;
+                var targetRectangle = savedSettings.hideTypeEnumInt == (int)HideTypeEnum.SystemTray ? SysTrayClass.TrayNotifyWndRectangle : SysTrayClass.ShellTrayWndRectangle;
                 var isInTargetArea  = targetRectangle.Contains(Cursor.Position);
                 if (isInTargetArea
                     || !Screen.PrimaryScreen.Bounds.Contains(SysTrayClass.TrayNotifyWndRectangle)
@@ -537,7 +537,7 @@ namespace  largetrayclock
                 if (text != this.label1.Text)
                 {
                     this.label1.Text = text;
-                    if ((int)timeTypeEnum == 0)
+                    if (timeTypeEnum == TimeTypeEnum.Init)
                     {
                         if (this.label1.PreferredWidth > this.Width)
                         {
@@ -567,7 +567,7 @@ namespace  largetrayclock
         {
             this.changeReducedWidth = false;
             var t = new DateTime(2025, 11, 15, 23, 59, 59) ;
-            var text=savedSettings.timeTypeEnumInt==1? t.ToShortTimeString():t.ToLongTimeString();
+            var text=savedSettings.timeTypeEnumInt==(int)TimeTypeEnum.Short? t.ToShortTimeString():t.ToLongTimeString();
             var font = label1.Font;
             this.reducedWidth = TextRenderer.MeasureText(text, font).Width;
         }
@@ -577,7 +577,7 @@ namespace  largetrayclock
         {
             this.changeOffset = false;
             var offset = Form1.savedSettings.offset;
-            if (offset <= 100 && offset >= 0)
+            if (offset <= FormSettings.maxOffset && offset >= FormSettings.minOffset)
             {
                 this.label1.Margin = new Padding(0, 0, offset, 0);
             }

@@ -354,7 +354,7 @@ namespace largetrayclock
             ProcessStartInfo pi = new ProcessStartInfo();
             pi.FileName = System.Reflection.Assembly.GetEntryAssembly().Location;
             // Fixed argument passed to the new instance on every restart.
-            pi.Arguments = "pp1966";
+            pi.Arguments = Form1.restartArg;
             if (admin)
             {
                 pi.Verb = "runas";
