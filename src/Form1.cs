@@ -162,9 +162,7 @@ namespace  largetrayclock
         {
             allFontNameList.Add(SystemFonts.MenuFont.Name);
             var unsuitableWordList         = new string[] { "light", "black", "bold", "medium", "cond", "dings", "math", "amiri","marlett","arabic" };
-            var allSystemFamilyFontNameSet = FontFamily.Families;
-            var s                          = allSystemFamilyFontNameSet;
-            foreach (FontFamily fontFamily in s)
+            foreach (FontFamily fontFamily in FontFamily.Families)
             {
                 try
                 {
@@ -1152,10 +1150,8 @@ namespace  largetrayclock
                 panelDate.ForeColor   = foreColor;
                 this.labelLeftDate.MinimumSize = size;
                 panelDate.Controls.Add(this.labelLeftDate);
-                var t1               = new ToolStripControlHost(panelTime);
-                this.contextMenuStripLeft.Items.Add(t1);
-                var t2               = new ToolStripControlHost(panelDate);
-                this.contextMenuStripLeft.Items.Add(t2);
+                this.contextMenuStripLeft.Items.Add(new ToolStripControlHost(panelTime));
+                this.contextMenuStripLeft.Items.Add(new ToolStripControlHost(panelDate));
                 #endregion
             }
             catch

@@ -321,8 +321,7 @@ namespace largetrayclock
                 // The question lists both consequences: the chosen action, then the restart.
                 string question = "1. " + linkLabel.Text + Environment.NewLine;
                 question += "2. " + LangClass.getTextFromDict("RestartApp");
-                bool areYouSureBool = areYouSure(question, this);
-                if (!areYouSureBool)
+                if (!areYouSure(question, this))
                 {
                     return;
                 }
