@@ -277,12 +277,12 @@ namespace largetrayclock
                 {
                     if (control is LinkLabel)
                     {
-                        LinkLabel labelArea = (LinkLabel)control;
-                        labelArea.LinkBehavior = this.linkLabelExclusions.LinkBehavior;
-                        labelArea.LinkColor = this.linkLabelExclusions.LinkColor;
-                        labelArea.VisitedLinkColor = this.linkLabelExclusions.VisitedLinkColor;
-                        labelArea.ActiveLinkColor = this.linkLabelExclusions.ActiveLinkColor;
-                        labelArea.Click += new EventHandler(LinkLabelSavedSettings_Click);
+                        LinkLabel linkLabel = (LinkLabel)control;
+                        linkLabel.LinkBehavior = this.linkLabelExclusions.LinkBehavior;
+                        linkLabel.LinkColor = this.linkLabelExclusions.LinkColor;
+                        linkLabel.VisitedLinkColor = this.linkLabelExclusions.VisitedLinkColor;
+                        linkLabel.ActiveLinkColor = this.linkLabelExclusions.ActiveLinkColor;
+                        linkLabel.Click += new EventHandler(LinkLabelSavedSettings_Click);
                     }
                 }
 
