@@ -566,8 +566,7 @@ namespace  largetrayclock
             this.changeReducedWidth = false;
             var t = new DateTime(2025, 11, 15, 23, 59, 59) ;
             var text=savedSettings.timeTypeEnumInt==(int)TimeTypeEnum.Short? t.ToShortTimeString():t.ToLongTimeString();
-            var font = label1.Font;
-            this.reducedWidth = TextRenderer.MeasureText(text, font).Width;
+            this.reducedWidth = TextRenderer.MeasureText(text, label1.Font).Width;
         }
         #endregion
         #region void setOffset();
